@@ -20,6 +20,8 @@ public class CornFall : MonoBehaviour
 	void Start () 
 	{
 		GameManager.Instance.CornFirst = new List<GameObject>();
+		// Bowls 2 and 3 wait for the pour before them on every visit.
+		GameManager.Instance.corn2 = GameManager.Instance.corn3 = false;
 		indication = GameObject.Find("IndicationHand");
 		Utils.ZoomInOutModifier(indication, 0.5f, 1.1f, 1.1f, 0.0f);
 
@@ -114,6 +116,13 @@ public class CornFall : MonoBehaviour
 			indication.transform.position = new Vector2(-0.5148025f,0.5818491f);
 		}
 		GameManager.Instance.readytopress = true;
+		// The end of each pour lets the next bowl pour; the third one ends the scene.
+		if (GameManager.Instance.currentcorn.name == "CornFallBowl1")
+			GameManager.Instance.corn2 = true;
+		else if (GameManager.Instance.currentcorn.name == "CornFallBowl2")
+			GameManager.Instance.corn3 = true;
+		else
+			Utils.punch();
 	}
 	public void backward()
 	{
