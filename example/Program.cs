@@ -134,13 +134,15 @@ public static class Program
 				Call(behaviour, "Start");
 	}
 
-	// Start for new behaviours, then Update of every active one, tweens included.
+	// Start for new behaviours, then Update of every active one, tweens included, then the
+	// coroutines waiting for the frame's end.
 	static void Frame()
 	{
 		StartNew();
 		foreach (MonoBehaviour behaviour in Object.FindObjectsOfType<MonoBehaviour>())
 			if (started.Contains(behaviour))
 				Call(behaviour, "Update");
+		MonoBehaviour.EndOfFrame();
 	}
 
 	static void Call(MonoBehaviour behaviour, string method) =>

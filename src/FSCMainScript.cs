@@ -40,7 +40,7 @@ public class FSCMainScript : MonoBehaviour
 
 	public void FacebookButtonUp()
 	{
-		
+		StartCoroutine(TakeScreenshot());
 	}
 
 	public void CaptureButtonUp()
@@ -66,6 +66,7 @@ public class FSCMainScript : MonoBehaviour
 		WWWForm wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", screenshot, "InteractiveConsole.png");
 		wwwForm.AddField ("message", "Hey Friends! Run your own popcorn booth and make delicious popcorns in this FREE Magic Popcorn Maker cooking game for kids. Download Now.\nhttps://play.google.com/store/apps/details?id=com.example.popcorn.maker");
+		FB.API("me/photos", HttpMethod.POST, null, wwwForm);
 	}
 
 	public void disableButtons()

@@ -2,6 +2,7 @@
 // output or Android runtime. The scene is a list of objects that answers the calls the scripts
 // make, and what the game asks of the engine is said on the console, a line each.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -94,6 +95,24 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
+		static readonly List<IEnumerator> routines = new List<IEnumerator>();
+
+		// Runs the routine to its first yield; each later step waits for the end of a frame.
+		public void StartCoroutine(IEnumerator routine)
+		{
+			if (routine.MoveNext())
+				routines.Add(routine);
+		}
+
+		// For the host, at the end of each frame.
+		public static void EndOfFrame()
+		{
+			IEnumerator[] waiting = routines.ToArray();
+			routines.Clear();
+			foreach (IEnumerator routine in waiting)
+				if (routine.MoveNext())
+					routines.Add(routine);
+		}
 	}
 
 	public class Transform : Component

@@ -18,6 +18,7 @@ static class Launch
 		ConsoliAds.Instance.asked.Clear();
 		StoreInventory.asked.Clear();
 		Application.loadedLevel = 0;
+		FB.form = null;
 		Program.Run(commands);
 	}
 
