@@ -1,3 +1,4 @@
+using System;
 using Soomla.Store;
 
 namespace Soomla
@@ -17,5 +18,19 @@ namespace Soomla
 			new VirtualGood("drinks"),
 			new VirtualGood("flavor"),
 		};
+
+		static readonly Action[] unlocks =
+		{
+			Utils.unlockAll, Utils.unlockAddons, Utils.unlockBackgrounds, Utils.unlockBasket, Utils.unlockDrinks, Utils.unlockFlavors,
+		};
+
+		/// <summary>
+		/// Joined before any purchase is asked, since asking reads goods: an item that the store
+		/// reports bought runs its unlock.
+		/// </summary>
+		static SoomlaTest()
+		{
+			StoreInventory.OnItemPurchased += itemId => unlocks[Array.FindIndex(goods, good => good.ItemId == itemId)]();
+		}
 	}
 }

@@ -17,6 +17,7 @@ static class Launch
 		AppConstants.isAdFree = false;
 		ConsoliAds.Instance.asked.Clear();
 		StoreInventory.asked.Clear();
+		StoreInventory.paid = false;
 		Application.loadedLevel = 0;
 		FB.form = null;
 		Program.Run(commands);

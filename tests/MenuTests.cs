@@ -43,6 +43,7 @@ public class CharacterSelectionTests
 	{
 		Launch.Run("LockInApps", "CharacterSelection", press);
 		Assert.Equal(new[] { SoomlaTest.goods[3].ItemId }, StoreInventory.asked);
+		Assert.True(PlayerPrefsX.GetBool("baskets"));
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal((false, false, false), (game.smallpressed, game.mediumpressed, game.largepressed));
 	}
