@@ -17,7 +17,7 @@ public class iTween : MonoBehaviour
 	Hashtable args;
 	string property;
 	Kind kind;
-	Vector3 from, to;
+	Vector3 from, to; // for a punch or a shake, to is the amount
 	float time, elapsed;
 	LoopType loop;
 
