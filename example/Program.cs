@@ -131,7 +131,7 @@ public static class Program
 	{
 		foreach (MonoBehaviour behaviour in Object.FindObjectsOfType<MonoBehaviour>())
 			if (started.Add(behaviour))
-				Call(behaviour, "Start");
+				Object.Call(behaviour, "Start");
 	}
 
 	// Start for new behaviours, then Update of every active one, tweens included, then the
@@ -141,10 +141,7 @@ public static class Program
 		StartNew();
 		foreach (MonoBehaviour behaviour in Object.FindObjectsOfType<MonoBehaviour>())
 			if (started.Contains(behaviour))
-				Call(behaviour, "Update");
+				Object.Call(behaviour, "Update");
 		MonoBehaviour.EndOfFrame();
 	}
-
-	static void Call(MonoBehaviour behaviour, string method) =>
-		behaviour.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(behaviour, null);
 }

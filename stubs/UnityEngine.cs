@@ -36,7 +36,9 @@ namespace UnityEngine
 		public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object =>
 			scene.Where(o => includeInactive || o.activeInHierarchy).SelectMany(o => o.components.Prepend<Object>(o)).OfType<T>().ToArray();
 
-		internal static void Call(object target, string method) =>
+		// Calls a method by name, private ones too, as the engine calls Awake, Start and Update;
+		// the host runs its frames through it.
+		public static void Call(object target, string method) =>
 			target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(target, null);
 	}
 
