@@ -25,9 +25,9 @@ public class CharacterSelection : MonoBehaviour
 	void Start () 
 	{
 		// The video offer shows first, with the size buttons hidden until OnVideoAdCompleted swaps
-		// the two.
-		VideoDialog.SetActive(true);
-		buttons.SetActive(false);
+		// the two; once a video has completed, the buttons show at once.
+		VideoDialog.SetActive(!AppConstants.isAdFree);
+		buttons.SetActive(AppConstants.isAdFree);
 
 		GameManager.Instance.i_SceneNo = 2;
 		GameObject.Find("Small").GetComponent<BoxCollider>().size = new Vector2(1.88f,2);

@@ -69,6 +69,8 @@ public class CharacterSelectionTests
 		Assert.True(GameObject.Find("buttons").activeSelf);
 		Program.Run("CharacterSelection");
 		Assert.Equal(new[] { 1 }, ConsoliAds.Instance.asked);
+		Assert.False(Launch.Object("VideoDialog").activeSelf);
+		Assert.True(GameObject.Find("buttons").activeSelf);
 	}
 }
 
