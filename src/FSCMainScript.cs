@@ -17,7 +17,7 @@ public class FSCMainScript : MonoBehaviour
 		get
 		{
 			if (instance == null)
-				instance = new FSCMainScript();
+				instance = FindObjectOfType<FSCMainScript>();
 			return instance;
 		}
 	}

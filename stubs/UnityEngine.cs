@@ -36,6 +36,8 @@ namespace UnityEngine
 		public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object =>
 			scene.Where(o => includeInactive || o.activeInHierarchy).SelectMany(o => o.components.Prepend<Object>(o)).OfType<T>().ToArray();
 
+		public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
+
 		// Calls a method by name, private ones too, as the engine calls Awake, Start and Update;
 		// the host runs its frames through it.
 		public static void Call(object target, string method) =>

@@ -10,6 +10,7 @@ public class FSCMainScriptTests
 	{
 		Launch.Run("LockInApps", "FSCMainScript");
 		Assert.Same(GameObject.Find("buttons"), GameManager.Instance.BtnHome);
+		Assert.Same(GameObject.Find("FSCMainScript").GetComponent<FSCMainScript>(), FSCMainScript.Instance);
 		Assert.False(PlayerPrefsX.GetBool("EYE_1_LOCKED") || PlayerPrefsX.GetBool("RIBBON_1_LOCKED"));
 	}
 
