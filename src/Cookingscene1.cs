@@ -72,6 +72,7 @@ public class Cookingscene1 : MonoBehaviour
 			if(shaketimer > 0.97)
 			{
 				shake = false;
+				onbtnstart = false;
 				GameObject.Find ("Popcorsound").GetComponent<AudioSource>().Stop();
 				iTween.Stop(GameObject.Find("BoxCorn").transform.gameObject);
 				GameObject.Find ("Box1cover").GetComponent<tk2dSprite>().SetSprite(GameObject.Find ("Box1cover").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("top1"));
