@@ -72,7 +72,6 @@ public class Cookingscene1 : MonoBehaviour
 			if(shaketimer > 0.97)
 			{
 				shake = false;
-				onbtnstart = false;
 				GameObject.Find ("Popcorsound").GetComponent<AudioSource>().Stop();
 				iTween.Stop(GameObject.Find("BoxCorn").transform.gameObject);
 				GameObject.Find ("Box1cover").GetComponent<tk2dSprite>().SetSprite(GameObject.Find ("Box1cover").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("top1"));
@@ -123,6 +122,7 @@ public class Cookingscene1 : MonoBehaviour
 	{
 		if (onbtnstart) 
 		{
+			onbtnstart = false;
 			GameObject.Find("ClickSound").GetComponent<AudioSource>().Play();
 			GameObject.Find("Popcorsound").GetComponent<AudioSource>().Play();
 			shake = true;
