@@ -85,7 +85,7 @@ public class Cookingprocedure1 : MonoBehaviour
 			iTween.PunchScale(go,iTween.Hash("x",0.5,"y",0.5,"time",0.5f,"onComplete", "fallpopcorn", "onCompleteTarget", gameObject,"easeType",iTween.EaseType.linear));
 
 			sprite.Collection = collection;
-			((Component)sprite).GetComponent<Renderer>().sortingOrder = 2;
+			sprite.GetComponent<Renderer>().sortingOrder = 2;
 			sprite.SetSprite(sprite.Collection.GetSpriteIdByName("corn_single"));
 		}
 		

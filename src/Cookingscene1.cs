@@ -164,7 +164,7 @@ public class Cookingscene1 : MonoBehaviour
 			
 			
 			sprite.Collection = collection;
-			((Component)sprite).GetComponent<Renderer>().sortingOrder = 3;
+			sprite.GetComponent<Renderer>().sortingOrder = 3;
 			sprite.SetSprite(sprite.Collection.GetSpriteIdByName("popcorn"));
 		}
 		
