@@ -73,7 +73,7 @@ public class Cookingprocedure1 : MonoBehaviour
 		}
 		else
 		{
-			GameObject go = new GameObject((gameObjName + i));
+			GameObject go = new GameObject(gameObjName + i);
 			go.transform.position = new Vector2(Random.Range(0.2299433f,1.474305f),Random.Range(0.5864196f,0.348487f));
 			go.transform.parent = this.gameObject.transform;
 			go.AddComponent<Rigidbody2D>();

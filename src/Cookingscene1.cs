@@ -147,7 +147,7 @@ public class Cookingscene1 : MonoBehaviour
 		}
 		else
 		{
-			GameObject go = new GameObject((gameObjName + i));
+			GameObject go = new GameObject(gameObjName + i);
 			go.transform.position = new Vector2(0.4399174f,0.8808538f);
 			go.transform.parent = this.gameObject.transform;
 			go.transform.localScale = new  Vector3(0,0,0);
